@@ -15,6 +15,15 @@ namespace LANDENIX.W8
         private LANDENIX.W8.LANDENIX_W8_XamlTypeInfo.XamlTypeInfoProvider _provider;
 
         /// <summary>
+        /// The program's entry point: starts the app on the Windows Runtime.
+        /// </summary>
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", " 4.0.0.0")]
+        static void Main(string[] args)
+        {
+            global::Windows.UI.Xaml.Application.Start((p) => new App());
+        }
+
+        /// <summary>
         /// Initializes the App instance once and hooks the debugging handlers
         /// for binding failures and unhandled exceptions.
         /// </summary>
