@@ -65,9 +65,9 @@ namespace PrinoRix.WP8
 
             if (parameter != null)
             {
-                // The JSON goes into the address as is, with no escaping, so characters such as
-                // '&', '#' or '=' in the serialized text can split or cut the query string.
-                queryString = "?param=" + JsonConvert.SerializeObject(parameter);
+                // The JSON is escaped so that characters such as '&', '#', '=' or '%' in the
+                // serialized text cannot split or cut the query string.
+                queryString = "?param=" + Uri.EscapeDataString(JsonConvert.SerializeObject(parameter));
             }
             
             String viewName = null;

@@ -12,10 +12,9 @@ namespace PrinoRix.WP8
         public static T DeserializeParameter<T>(this Page page, IDictionary<string, string> navigationContextQueryString) where T : class
         {
             string paramString;
-            // When "param" is absent, paramString stays null and the deserializer is handed null
-            // rather than this method returning null itself.
+            // When "param" is absent, paramString stays null and this method returns null.
             navigationContextQueryString.TryGetValue("param", out paramString);
-            return JsonConvert.DeserializeObject<T>(paramString);
+            return paramString != null ? JsonConvert.DeserializeObject<T>(paramString) : null;
         }
     }
 }

@@ -37,12 +37,16 @@ namespace Tests
 
             viewModel.SelectedItem = viewModel.SquaresList[4];
             viewModel.NavigateToItemPage.Execute(null);
-            Assert.Equal("/Views/ItemPage.xaml?param={\"Id\":4,\"Color\":\"Orange\",\"Content\":\"I am orange square number 4\"}", _rootFrame.Source.OriginalString);
+            Assert.Equal("/Views/ItemPage.xaml?param=" + Uri.EscapeDataString("{\"Id\":4,\"Color\":\"Orange\",\"Content\":\"I am orange square number 4\"}"), _rootFrame.Source.OriginalString);
             ColoredSquare square = NavigationService.DecodeNavigationParameter<ColoredSquare>(ShownContext);
             Assert.Equal("I am orange square number 4", square.Content);
             Assert.Equal(4, ((Page)_rootFrame.Content).DeserializeParameter<ColoredSquare>(ShownContext.QueryString).Id);
 
+            _navigationService.Navigate<ItemPageViewModel>(new ColoredSquare { Id = 5, Content = "a&b=c#d%25e" });
+            Assert.Equal("a&b=c#d%25e", NavigationService.DecodeNavigationParameter<ColoredSquare>(ShownContext).Content);
+
             Assert.True(_navigationService.CanGoBack);
+            _navigationService.GoBack();
             _navigationService.GoBack();
             Assert.Equal("/Views/MainPage.xaml", _rootFrame.Source.OriginalString);
         }
