@@ -20,23 +20,23 @@ namespace PrinoRix.Portable
 
         }
 
-        public DelegateCommand(Action execute, Func<bool> canexecute)
+        public DelegateCommand(Action execute, Func<bool> canExecute)
         {
             if (execute == null) throw new ArgumentNullException("execute");
 
             m_Execute = execute;
             // A null check is allowed and means always enabled.
-            m_CanExecute = canexecute;
+            m_CanExecute = canExecute;
         }
 
-        public bool CanExecute(object p)
+        public bool CanExecute(object parameter)
         {
             if (m_CanExecute == null)
                 return true;
             return m_CanExecute();
         }
 
-        public void Execute(object p)
+        public void Execute(object parameter)
         {
             // Calls made while disabled do nothing.
             if (CanExecute(null))

@@ -63,9 +63,9 @@ namespace PrinoRix.Portable
         {
             // Copying the delegate to a local means the null check and the call see the same
             // handlers.
-            PropertyChangedEventHandler obj = this.PropertyChanged;
-            if (obj == null) return;
-            obj((object)this, new PropertyChangedEventArgs(propertyName));
+            PropertyChangedEventHandler handler = this.PropertyChanged;
+            if (handler == null) return;
+            handler(this, new PropertyChangedEventArgs(propertyName));
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace PrinoRix.Portable
             }
             else
                 memberExpression = (MemberExpression)property.Body;
-            this.OnPropertyChanged(((MemberExpression)memberExpression).Member.Name);
+            this.OnPropertyChanged(memberExpression.Member.Name);
         }
 
         #endregion
